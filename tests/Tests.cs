@@ -128,6 +128,14 @@ public class Tests
 	}
 
 	[Fact]
+	public void APurchaseLowersScoreAndTheSavedTotal()
+	{
+		Score(0, 50);
+		ScoreController.DeduceScore(20);
+		Assert.Equal((-20, 30, 30), (ScoreController.score, ScoreController.totalScore, PlayerPrefs.GetInt("TotalScore")));
+	}
+
+	[Fact]
 	public void CharacterGeneratorMenuStatesKeepTheirStoredValues()
 	{
 		Assert.Equal(new[] { 0, 1, 2, 3, 4, 5 }, new[] { charGen_ActionMode.character, charGen_ActionMode.items, charGen_ActionMode.skills, charGen_ActionMode.presets, charGen_ActionMode.body, charGen_ActionMode.face }.Select(mode => (int)mode));

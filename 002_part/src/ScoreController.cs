@@ -43,5 +43,6 @@ public class ScoreController : MonoBehaviour
 	public static void DeduceScore(int PurchasesdCost) {
 		score -= PurchasesdCost;
 		totalScore -= PurchasesdCost;
+		PlayerPrefs.SetInt("TotalScore", totalScore);
 	}	
 }
