@@ -40,9 +40,9 @@ public class ScoreController : MonoBehaviour
 		totalScore += PointValue;
 		PlayerPrefs.SetInt("TotalScore", totalScore);
 	}
-	public static void DeduceScore(int PurchasesdCost) {
-		score -= PurchasesdCost;
-		totalScore -= PurchasesdCost;
+	public static void DeduceScore(int PurchasedCost) {
+		score -= PurchasedCost;
+		totalScore -= PurchasedCost;
 		PlayerPrefs.SetInt("TotalScore", totalScore);
 	}	
 }
